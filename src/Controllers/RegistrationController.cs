@@ -92,7 +92,7 @@ namespace MvcMyOwn.Controllers
 
                 List<Customer> c = db.Customers.Where(x => x.FirstName.Equals(fname) && x.Password.Equals(password)).ToList();
                 if(c.Count != 0)
-                    return View("Update");
+                    return View("Update", c[0]);
                 else
                     return View("Signup");
             }
@@ -119,6 +119,7 @@ namespace MvcMyOwn.Controllers
         public ActionResult Upload()
         {
             Customer cus = new Customer();
+            db.Configuration.ValidateOnSaveEnabled = false;
             string abc;
             for (int i = 0; i < Request.Files.Count; i++)
             {
@@ -127,7 +128,7 @@ namespace MvcMyOwn.Controllers
 
 
                 string fileName = Path.GetFileName(file.FileName);
-                string folder = Path.GetFullPath(Server.MapPath("~\\Files")).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+                string folder = Path.GetFullPath(Server.MapPath("~/Files")).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
                 abc = Path.GetFullPath(Path.Combine(folder, fileName));
                 if (!abc.StartsWith(folder, StringComparison.OrdinalIgnoreCase) || abc.Length <= folder.Length)
                 {
