@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Web;
+using System.Web.Helpers;
 using System.Web.Mvc;
 using MvcMyOwn.Models;
 
@@ -44,13 +45,19 @@ namespace MvcMyOwn.Controllers
         public ActionResult Update(int id)
         {
             var cus = db.Customers.Find(id);
+            if (cus == null)
+                return HttpNotFound();
             return View(cus);
             
         }
 
         [HttpPost]
         public ActionResult UpdateVal(int id) {
+            if (!id.Equals(Session["user_id"]))
+                return new HttpStatusCodeResult(403);
             var cus = db.Customers.Find(id);
+            if (cus == null)
+                return HttpNotFound();
 
             var fName = Request["fName"];
             var lName = Request["lName"];
@@ -60,7 +67,7 @@ namespace MvcMyOwn.Controllers
             cus.FirstName = fName;
             cus.LastName = lName;
             cus.EmailId = email;
-            cus.Password = password;
+            cus.Password = password == cus.Password ? password : Crypto.HashPassword(password);
             
             db.SaveChanges();
             return RedirectToAction("Index");
@@ -72,6 +79,7 @@ namespace MvcMyOwn.Controllers
             Session["user_name"] = c.FirstName;
             if (ModelState.IsValid)
             {
+                c.Password = Crypto.HashPassword(c.Password);
                 repo.save(c);
                 return View("Signup");
             }
@@ -90,9 +98,12 @@ namespace MvcMyOwn.Controllers
                 string fname = Request["FirstName"];
                 string password = Request["Password"];
 
-                List<Customer> c = db.Customers.Where(x => x.FirstName.Equals(fname) && x.Password.Equals(password)).ToList();
+                List<Customer> c = db.Customers.Where(x => x.FirstName.Equals(fname)).ToList().Where(x => Crypto.VerifyHashedPassword(x.Password, password)).ToList();
                 if(c.Count != 0)
+                {
+                    Session["user_id"] = c[0].Id;
                     return View("Update", c[0]);
+                }
                 else
                     return View("Signup");
             }
@@ -107,13 +118,24 @@ namespace MvcMyOwn.Controllers
 
 
 
+        [HttpPost]
         public ActionResult Delete(int id)
         {
+            if (!id.Equals(Session["user_id"]))
+                return new HttpStatusCodeResult(403);
             var cus = db.Customers.Find(id);
+            if (cus == null)
+                return HttpNotFound();
             db.Customers.Remove(cus);
             db.SaveChanges();
             return RedirectToAction("Signup");
             
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            db.Dispose();
+            base.Dispose(disposing);
         }
 
         public ActionResult Upload()
@@ -130,7 +152,7 @@ namespace MvcMyOwn.Controllers
                 string fileName = Path.GetFileName(file.FileName);
                 string folder = Path.GetFullPath(Server.MapPath("~/Files")).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
                 abc = Path.GetFullPath(Path.Combine(folder, fileName));
-                if (!abc.StartsWith(folder, StringComparison.OrdinalIgnoreCase) || abc.Length <= folder.Length)
+                if (!abc.StartsWith(folder, StringComparison.OrdinalIgnoreCase) || abc.Length <= folder.Length || !new[] { ".png", ".jpg", ".jpeg", ".gif" }.Contains(Path.GetExtension(abc).ToLowerInvariant()))
                 {
                     continue;
                 }
