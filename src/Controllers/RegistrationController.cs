@@ -142,7 +142,7 @@ namespace MvcMyOwn.Controllers
         {
             Customer cus = new Customer();
             db.Configuration.ValidateOnSaveEnabled = false;
-            string abc;
+            string path;
             for (int i = 0; i < Request.Files.Count; i++)
             {
                 HttpPostedFileBase file = Request.Files[i];
@@ -151,8 +151,8 @@ namespace MvcMyOwn.Controllers
 
                 string fileName = Path.GetFileName(file.FileName);
                 string folder = Path.GetFullPath(Server.MapPath("~/Files")).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
-                abc = Path.GetFullPath(Path.Combine(folder, fileName));
-                if (!abc.StartsWith(folder, StringComparison.OrdinalIgnoreCase) || abc.Length <= folder.Length || !new[] { ".png", ".jpg", ".jpeg", ".gif" }.Contains(Path.GetExtension(abc).ToLowerInvariant()))
+                path = Path.GetFullPath(Path.Combine(folder, fileName));
+                if (!path.StartsWith(folder, StringComparison.OrdinalIgnoreCase) || path.Length <= folder.Length || !new[] { ".png", ".jpg", ".jpeg", ".gif" }.Contains(Path.GetExtension(path).ToLowerInvariant()))
                 {
                     continue;
                 }
@@ -162,7 +162,7 @@ namespace MvcMyOwn.Controllers
                 db.SaveChanges();
 
 
-                file.SaveAs(abc);
+                file.SaveAs(path);
             }
             return View("Signup");
         }
