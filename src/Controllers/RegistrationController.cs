@@ -14,9 +14,9 @@ namespace MvcMyOwn.Controllers
         ICustomerRepository repo;
         Database1Entities db = new Database1Entities();
 
-        public RegistrationController(ICustomerRepository cus)
+        public RegistrationController(ICustomerRepository repository)
         {
-            repo = cus;
+            repo = repository;
         }
 
 
